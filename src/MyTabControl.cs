@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace LS2.Class
+{
+    public class MyTabControl : TabControl
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace LS2.Class
+{
+    public class devices : List<devicesitem>
+    {
+    }
+}

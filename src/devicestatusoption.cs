@@ -1,0 +1,10 @@
+namespace LS2.Class
+{
+    public enum devicestatusoption
+    {
+        dtoWait,
+        dtoRun,
+        dtoOK,
+        dtoFail
+    }
+}
