@@ -52,7 +52,6 @@ namespace LS2.Class
             // Column 3 starts blank and is filled later with progress in the form "Position/Max".
             item.SubItems.Add("");
             item.SubItems.Add(((object)device1.MachineId).ToString());
-            item.SubItems.Add(((object)device1.Host).ToString());
             item.SubItems.Add(((object)device1.Mode).ToString());
             item.SubItems.Add(((object)device1.ErrorId).ToString());
         }
@@ -199,17 +198,16 @@ namespace LS2.Class
         }
 
         /// <summary>
-        /// Returns at once for an empty list. Otherwise it starts the task before clearing the rows
-        /// and blocks in ShowDialog until the window closes; refresh events arriving before the
-        /// clear would lose their rows.
+        /// Returns at once for an empty list. Otherwise it clears the rows, starts the task and
+        /// blocks in ShowDialog until the window closes.
         /// </summary>
         public void execute(devices e)
         {
             if (e.Count == 0) return;
             // Reset on every run so a failure from an earlier run does not stop auto-close.
             isCanClose = true;
-            task1.execute(e);
             listView1.Items.Clear();
+            task1.execute(e);
             ShowDialog();
             this.Refresh();
         }

@@ -88,6 +88,7 @@ namespace LS2.Tests
                 ListViewItem row = Row(window, device1);
                 Assert.Equal("OK", Cell(row, "Status"));
                 Assert.Equal(device1.Position + "/" + device1.Max, Cell(row, "Progress"));
+                Assert.Equal(device1.Mode, Cell(row, "Mode"));
             }
             Assert.Equal(new[] { list[0].FileName }, listener.steps);
         }
