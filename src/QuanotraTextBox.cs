@@ -56,10 +56,9 @@ namespace   LS2.Class
                 case QuanotraTextType.attInt:
                     {
 
-                        // A top-row digit needs both KeyCode and KeyValue in 48 to 57, so a digit
-                        // key pressed with a modifier that changes KeyValue still falls through to
-                        // the keypad and Backspace checks.
-                        if (((int)e.KeyCode < 48 || (int)e.KeyCode > 57) || (e.KeyValue < 48 || e.KeyValue > 57))
+                        // A top-row digit with Shift types a symbol, so it falls through to the
+                        // keypad and Backspace checks.
+                        if (e.Shift || ((int)e.KeyCode < 48 || (int)e.KeyCode > 57) || (e.KeyValue < 48 || e.KeyValue > 57))
                         {
                             // Determine whether the keystroke is a number from the top of the keyboard.
                             if (((int)e.KeyCode < 96 || (int)e.KeyCode > 105))
@@ -80,7 +79,7 @@ namespace   LS2.Class
                     break;
                 case QuanotraTextType.attDouble:
                     {
-                        if (((int)e.KeyCode < 48 || (int)e.KeyCode > 57))
+                        if (e.Shift || ((int)e.KeyCode < 48 || (int)e.KeyCode > 57))
                         {
                             // Determine whether the keystroke is a number from the top of the keyboard.
                             if (((int)e.KeyCode < 96 || (int)e.KeyCode > 105))
@@ -88,7 +87,7 @@ namespace   LS2.Class
                                 // Determine whether the keystroke is a number from the keypad.
                                 int pt = System.Convert.ToChar(System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                                 //
-                                if (e.KeyCode != Keys.Back && ((e.KeyValue - 144) != pt && (e.KeyValue - 64) != pt))
+                                if (e.KeyCode != Keys.Back && (e.Shift || ((e.KeyValue - 144) != pt && (e.KeyValue - 64) != pt)))
                                 {
                                     // Determine whether the keystroke is a backspace or not point.                              
                                     {
@@ -118,11 +117,11 @@ namespace   LS2.Class
                 case QuanotraTextType.attDouble:
                     {
                         string val = this.Text.ToString();
-                        // Blank text is left alone, so an empty box stays empty and is not forced
-                        // to Min.
-                        if (val.Trim() != "")
+                        // Blank text, or text that is not a number, is left alone, so an empty box
+                        // stays empty and is not forced to Min.
+                        double d;
+                        if (val.Trim() != "" && double.TryParse(val, out d))
                         {
-                            double d = System.Convert.ToDouble(val);
                             // A bound of 0 or less means "no limit", so a zero or negative Max or
                             // Min is never applied. For example, with Min 0 and Max 50, 80 becomes
                             // 50 but -5 stays -5.

@@ -46,6 +46,9 @@ namespace LS2.Tests
             Assert.Equal("11011", Typed(QuanotraTextType.attDouble));
             testbox box = new testbox { TextType = QuanotraTextType.attDouble, Text = "1.5" };
             Assert.Equal("0", box.Type(Keys.OemPeriod, '.'));
+            // Shift turns a top-row digit or the separator key into a symbol.
+            Assert.Equal("00", box.Type(Keys.Shift | Keys.D1, '!') + box.Type(Keys.Shift | Keys.OemPeriod, '>'));
+            Assert.Equal("0", new testbox { TextType = QuanotraTextType.attInt }.Type(Keys.Shift | Keys.D1, '!'));
 
             box = new testbox { TextType = QuanotraTextType.attInt, Min = 1, Max = 100 };
             Assert.Equal("100", box.LeaveWith("150"));
@@ -57,6 +60,7 @@ namespace LS2.Tests
             Assert.Equal("150", box.LeaveWith("150"));
             box = new testbox { TextType = QuanotraTextType.attDouble, Min = 0.5, Max = 50 };
             Assert.Equal("0.5", box.LeaveWith("0.1"));
+            Assert.Equal(".", box.LeaveWith("."));
             box = new testbox { TextType = QuanotraTextType.attText, Max = 100 };
             Assert.Equal("150", box.LeaveWith("150"));
         }
