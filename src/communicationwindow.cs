@@ -237,8 +237,7 @@ namespace LS2.Class
                 task1.Abort();
             }
             // Each non-null listener path that names an empty file is set to null so a zero-length
-            // result is not reported. The first four check File.Exists first. From Message04 on,
-            // reading Length on a missing file throws FileNotFoundException.
+            // result is not reported. A missing file is left as it is.
             if(listener!=null)
             {
                 if(listener.Message!=null)
@@ -289,7 +288,7 @@ namespace LS2.Class
                 if (listener.Message04 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message04);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message04) && f.Length == 0)
                     {
                         listener.Message04 = null;
                     }
@@ -297,7 +296,7 @@ namespace LS2.Class
                 if (listener.Message05 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message05);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message05) && f.Length == 0)
                     {
                         listener.Message05 = null;
                     }
@@ -305,7 +304,7 @@ namespace LS2.Class
                 if (listener.Message06 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message06);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message06) && f.Length == 0)
                     {
                         listener.Message06 = null;
                     }
@@ -313,7 +312,7 @@ namespace LS2.Class
                 if (listener.Message07 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message07);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message07) && f.Length == 0)
                     {
                         listener.Message07 = null;
                     }
@@ -321,7 +320,7 @@ namespace LS2.Class
                 if (listener.Message08 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message08);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message08) && f.Length == 0)
                     {
                         listener.Message08 = null;
                     }
@@ -329,7 +328,7 @@ namespace LS2.Class
                 if (listener.Message09 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message09);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message09) && f.Length == 0)
                     {
                         listener.Message09 = null;
                     }
@@ -337,7 +336,7 @@ namespace LS2.Class
                 if (listener.Message10 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message10);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message10) && f.Length == 0)
                     {
                         listener.Message10 = null;
                     }
@@ -345,7 +344,7 @@ namespace LS2.Class
                 if (listener.Message11 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message11);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message11) && f.Length == 0)
                     {
                         listener.Message11 = null;
                     }
@@ -353,7 +352,7 @@ namespace LS2.Class
                 if (listener.Message12 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message12);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message12) && f.Length == 0)
                     {
                         listener.Message12 = null;
                     }
@@ -361,7 +360,7 @@ namespace LS2.Class
                 if (listener.Message13 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message13);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message13) && f.Length == 0)
                     {
                         listener.Message13 = null;
                     }
@@ -369,7 +368,7 @@ namespace LS2.Class
                 if (listener.Message14 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message14);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message14) && f.Length == 0)
                     {
                         listener.Message14 = null;
                     }
@@ -377,7 +376,7 @@ namespace LS2.Class
                 if (listener.Message15 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message15);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message15) && f.Length == 0)
                     {
                         listener.Message15 = null;
                     }
@@ -385,7 +384,7 @@ namespace LS2.Class
                 if (listener.Message16 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message16);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message16) && f.Length == 0)
                     {
                         listener.Message16 = null;
                     }
@@ -393,7 +392,7 @@ namespace LS2.Class
                 if (listener.Message17 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message17);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message17) && f.Length == 0)
                     {
                         listener.Message17 = null;
                     }
@@ -401,7 +400,7 @@ namespace LS2.Class
                 if (listener.Message18 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message18);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message18) && f.Length == 0)
                     {
                         listener.Message18 = null;
                     }
@@ -409,7 +408,7 @@ namespace LS2.Class
                 if (listener.Message19 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message19);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message19) && f.Length == 0)
                     {
                         listener.Message19 = null;
                     }
@@ -417,7 +416,7 @@ namespace LS2.Class
                 if (listener.Message20 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message20);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message20) && f.Length == 0)
                     {
                         listener.Message20 = null;
                     }
@@ -425,7 +424,7 @@ namespace LS2.Class
                 if (listener.Message21 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message21);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message21) && f.Length == 0)
                     {
                         listener.Message21 = null;
                     }
@@ -433,7 +432,7 @@ namespace LS2.Class
                 if (listener.Message22 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message22);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message22) && f.Length == 0)
                     {
                         listener.Message22 = null;
                     }
@@ -441,7 +440,7 @@ namespace LS2.Class
                 if (listener.Message23 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message23);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message23) && f.Length == 0)
                     {
                         listener.Message23 = null;
                     }
@@ -449,7 +448,7 @@ namespace LS2.Class
                 if (listener.Message24 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message24);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message24) && f.Length == 0)
                     {
                         listener.Message24 = null;
                     }
@@ -457,7 +456,7 @@ namespace LS2.Class
                 if (listener.Message25 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message25);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message25) && f.Length == 0)
                     {
                         listener.Message25 = null;
                     }
@@ -465,7 +464,7 @@ namespace LS2.Class
                 if (listener.Message26 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message26);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message26) && f.Length == 0)
                     {
                         listener.Message26 = null;
                     }
@@ -473,7 +472,7 @@ namespace LS2.Class
                 if (listener.Message27 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message27);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message27) && f.Length == 0)
                     {
                         listener.Message27 = null;
                     }
@@ -481,7 +480,7 @@ namespace LS2.Class
                 if (listener.Message28 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message28);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message28) && f.Length == 0)
                     {
                         listener.Message28 = null;
                     }
@@ -489,7 +488,7 @@ namespace LS2.Class
                 if (listener.Message29 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message29);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message29) && f.Length == 0)
                     {
                         listener.Message29 = null;
                     }
@@ -497,7 +496,7 @@ namespace LS2.Class
                 if (listener.Message30 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message30);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message30) && f.Length == 0)
                     {
                         listener.Message30 = null;
                     }
@@ -505,7 +504,7 @@ namespace LS2.Class
                 if (listener.Message31 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message31);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message31) && f.Length == 0)
                     {
                         listener.Message31 = null;
                     }
@@ -513,7 +512,7 @@ namespace LS2.Class
                 if (listener.Message32 != null)
                 {
                     FileInfo f = new FileInfo(listener.Message32);
-                    if (f.Length == 0)
+                    if (File.Exists(listener.Message32) && f.Length == 0)
                     {
                         listener.Message32 = null;
                     }

@@ -73,7 +73,8 @@ namespace LS2.Tests
         {
             string[][] records = { new[] { "a1", "a2", "a3" }, new[] { "b1" } };
             devices list = new devices { Device(1, Serve(records[0])), Device(2, Serve(records[1])) };
-            testlistener listener = new testlistener { Message = list[0].FileName, Message01 = list[1].FileName };
+            testlistener listener = new testlistener { Message = list[0].FileName, Message01 = list[1].FileName,
+                Message04 = Path.Combine(Path.GetTempPath(), "missing.txt") };
             communicationwindow window = new communicationwindow();
             window.listener = listener;
             window.execute(list);
