@@ -207,6 +207,10 @@ namespace LS2.Class
             // Reset on every run so a failure from an earlier run does not stop auto-close.
             isCanClose = true;
             listView1.Items.Clear();
+            // The lists' handles are made before the task starts, so that its events are marshalled
+            // to this thread from the first one on.
+            IntPtr handle1 = listView1.Handle;
+            handle1 = listBox1.Handle;
             task1.execute(e);
             ShowDialog();
             this.Refresh();
