@@ -116,7 +116,7 @@ namespace   LS2.Class
                 case QuanotraTextType.attInt:
                 case QuanotraTextType.attDouble:
                     {
-                        string val = this.Text.ToString();
+                        string val = this.Text;
                         // Blank text, or text that is not a number, is left alone, so an empty box
                         // stays empty and is not forced to Min.
                         double d;
@@ -146,7 +146,6 @@ namespace   LS2.Class
             base.OnKeyPress(e);
 
             char chr;
-            string str;
             switch (texttype)
             {
                 case QuanotraTextType.attDouble:
@@ -154,10 +153,9 @@ namespace   LS2.Class
                         chr = System.Convert.ToChar(System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                         if (e.KeyChar == chr)
                         {
-                            str = this.Text.ToString();
                             // A second separator is refused only when the current text already
                             // contains one; a pasted value is not checked here.
-                            if (str.IndexOf(chr) > -1)
+                            if (this.Text.IndexOf(chr) > -1)
                             {
                                 nonNumberEntered = true;
                             }

@@ -45,15 +45,15 @@ namespace LS2.Class
         {
             // Column 0 holds the device ID. UpdateListView finds a row by matching this text, so
             // it must stay the plain ID string.
-            ListViewItem item =listView1.Items.Insert(0,((object)device1.ID).ToString());
+            ListViewItem item =listView1.Items.Insert(0,device1.ID.ToString());
             // Label index is shown 1-based, so LabelIndex 0 with caption "A" displays as "1#A".
-            item.SubItems.Add(((device1.LabelIndex+1))+"#" + ((object)device1.Caption).ToString());
-            item.SubItems.Add(((object)device1.Status).ToString());
+            item.SubItems.Add((device1.LabelIndex+1)+"#" + device1.Caption.ToString());
+            item.SubItems.Add(device1.Status.ToString());
             // Column 3 starts blank and is filled later with progress in the form "Position/Max".
             item.SubItems.Add("");
-            item.SubItems.Add(((object)device1.MachineId).ToString());
-            item.SubItems.Add(((object)device1.Mode).ToString());
-            item.SubItems.Add(((object)device1.ErrorId).ToString());
+            item.SubItems.Add(device1.MachineId.ToString());
+            item.SubItems.Add(device1.Mode.ToString());
+            item.SubItems.Add(device1.ErrorId.ToString());
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace LS2.Class
                 ListViewItem item = listView1.Items[i];
                 if(e!=null)
                 {
-                    if(item.Text.ToString()== ((object)e.ID).ToString())
+                    if(item.Text== e.ID.ToString())
                     {
                         switch (e.Status)
                         {
@@ -88,9 +88,9 @@ namespace LS2.Class
                                 item.SubItems[2].Text = Pub.systemstringdefine1.IndexOf("OK");
                                 break;
                         }
-                        item.SubItems[3].Text = ((object)e.Position).ToString()+ "/" + ((object)e.Max).ToString();
+                        item.SubItems[3].Text = e.Position.ToString()+ "/" + e.Max.ToString();
                         string err = errdefine1.IndexOf(e.ErrorId);
-                        if (err.ToString().Trim() != "")
+                        if (err.Trim() != "")
                         {
                             // Text is written to subitem 6, which RefreshListView filled with
                             // ErrorId; an empty lookup result leaves the old value.
@@ -221,7 +221,7 @@ namespace LS2.Class
             listBox1.Items.Clear();
             for (int i = 0; i < e.Count; i++)
             {
-                listBox1.Items.Add(((object)(e[i].ID)).ToString());
+                listBox1.Items.Add(e[i].ID.ToString());
             }
 
         }
