@@ -46,10 +46,10 @@ namespace   LS2.Class
             //按键事件处理
             switch (texttype)
             {
-                // attAsc accepts only key values 96 to 105, the numeric keypad digits; every other
+                // attAsc accepts only the numeric keypad digits; every other
                 // key, Backspace included, is rejected.
                 case QuanotraTextType.attAsc:
-                    { if (e.KeyValue < 96 || e.KeyValue > 105)
+                    { if (e.KeyValue < (int)Keys.NumPad0 || e.KeyValue > (int)Keys.NumPad9)
                       { nonNumberEntered = true; }
                         break;
                     }
@@ -58,10 +58,10 @@ namespace   LS2.Class
 
                         // A top-row digit with Shift types a symbol, so it falls through to the
                         // keypad and Backspace checks.
-                        if (e.Shift || ((int)e.KeyCode < 48 || (int)e.KeyCode > 57) || (e.KeyValue < 48 || e.KeyValue > 57))
+                        if (e.Shift || (e.KeyCode < Keys.D0 || e.KeyCode > Keys.D9) || (e.KeyValue < (int)Keys.D0 || e.KeyValue > (int)Keys.D9))
                         {
                             // Determine whether the keystroke is a number from the top of the keyboard.
-                            if (((int)e.KeyCode < 96 || (int)e.KeyCode > 105))
+                            if ((e.KeyCode < Keys.NumPad0 || e.KeyCode > Keys.NumPad9))
                             {
                                 // Determine whether the keystroke is a number from the keypad.
                                 if (e.KeyCode != Keys.Back)
@@ -79,10 +79,10 @@ namespace   LS2.Class
                     break;
                 case QuanotraTextType.attDouble:
                     {
-                        if (e.Shift || ((int)e.KeyCode < 48 || (int)e.KeyCode > 57))
+                        if (e.Shift || (e.KeyCode < Keys.D0 || e.KeyCode > Keys.D9))
                         {
                             // Determine whether the keystroke is a number from the top of the keyboard.
-                            if (((int)e.KeyCode < 96 || (int)e.KeyCode > 105))
+                            if ((e.KeyCode < Keys.NumPad0 || e.KeyCode > Keys.NumPad9))
                             {
                                 // Determine whether the keystroke is a number from the keypad.
                                 int pt = System.Convert.ToChar(System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
