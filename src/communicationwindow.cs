@@ -114,7 +114,7 @@ namespace LS2.Class
             else
             {
                 UpdateListView((devicesitem)sender);
-                RefreListView(task1.Items);
+                RefreshListBox(task1.Items);
             }
         }
         private void task1_Onprogress(object sender, int Position, int Max)
@@ -151,7 +151,7 @@ namespace LS2.Class
             else
             {
                 RefreshListView((devicesitem)sender);
-                RefreListView(task1.Items);
+                RefreshListBox(task1.Items);
             }
             // This 1 second pause runs on whichever thread raised the event, both before and after
             // the marshalled call, so each refresh holds up the task thread by a second.
@@ -216,7 +216,7 @@ namespace LS2.Class
             this.Refresh();
         }
 
-        private void RefreListView(devices e)
+        private void RefreshListBox(devices e)
         {
             listBox1.Items.Clear();
             for (int i = 0; i < e.Count; i++)
