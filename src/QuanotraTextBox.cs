@@ -46,8 +46,8 @@ namespace   LS2.Class
             //按键事件处理
             switch (texttype)
             {
-                // attAsc accepts only the numeric keypad digits; every other
-                // key, Backspace included, is rejected.
+                // attAsc accepts only the numeric keypad digits; every other key, Backspace
+                // included, is rejected.
                 case QuanotraTextType.attAsc:
                     { if (e.KeyValue < (int)Keys.NumPad0 || e.KeyValue > (int)Keys.NumPad9)
                       { nonNumberEntered = true; }
